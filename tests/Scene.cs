@@ -110,7 +110,12 @@ public static class Scene
 		Tool("circuitchip", second);
 		Tool("glue1", second);
 		Tool("broken_dailer1", second, false);
-		for (int i = 3; i <= 6; i++) Tool("screw" + i, false, false, false);
+		for (int i = 3; i <= 6; i++)
+		{
+			GameObject screw = Levels.Item("screw" + i, 0f, 0f, true, false);
+			screw.GetComponent<BoxCollider>().isTrigger = true;
+			screw.AddComponent<Rigidbody>();
+		}
 		GameObject lens = Levels.Item("lense", 0f, 0f, true, false);
 		if (second) lens.AddComponent<Drag1>();
 		else lens.AddComponent<Drag>();
