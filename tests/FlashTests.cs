@@ -1,0 +1,133 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 12: the flash repair level (5), Flashscene, Drag and ColliderScript.</summary>
+public class FlashTests
+{
+	static GameManager game { get { return GameManager.Instance; } }
+
+	static bool On(string name) { return Scene.Get<SpriteRenderer>(name).enabled; }
+
+	static bool Live(string name) { return Scene.Get<BoxCollider>(name).enabled; }
+
+	static float X(string name) { return Scene.Find(name).transform.position.x; }
+
+	static void Unscrew(string driver)
+	{
+		Scene.Drop(driver, "screwl");
+		Player.Wait(5f);
+		Scene.Drop(driver, "screwl1");
+		Player.Wait(5f);
+	}
+
+	static void ToTheWires()
+	{
+		Scene.Tap("screw_drvr_btn");
+		Player.Wait(1f);
+		Unscrew("screw_driver3");
+		Scene.Drop("lidd", "lidcollider");
+		Player.Wait(1f);
+		Scene.Tap("magnifier_btn");
+		Player.Wait(1f);
+		Scene.Drop("magnifier11", "lidcollider");
+		Player.Wait(1f);
+	}
+
+	[Fact]
+	public void TheFlashIsRepairedAndTheEndButtonsComeIn()
+	{
+		Scene.Open(5);
+		Player.Wait(0.25f);
+		Assert.True(Scene.Find("screw_drvr_btn").transform.localScale.x < 1f);
+		Scene.Tap("screw_drvr_btn");
+		Assert.False(Scene.Get<tk2dButton>("screw_drvr_btn").enabled);
+		Player.Wait(1f);
+		Assert.Equal(-2.61f, X("screw_driver3"), 3);
+		Assert.Equal(-5.96f, X("screw_drvr_btn"), 3);
+		Scene.Drop("screw_driver3", "screwl");
+		Assert.False(Live("lidd"));
+		Player.Wait(5f);
+		Assert.Equal(3.75f, X("screwl"), 3);
+		Assert.False(Live("lidd"));
+		Scene.Drop("screw_driver3", "screwl1");
+		Player.Wait(5f);
+		Assert.True(Live("lidd") && Live("lidcollider"));
+		Assert.False(Scene.Get<tk2dButton>("magnifier_btn").enabled);
+		Scene.Drop("lidd", "lidcollider");
+		Player.Wait(1f);
+		Assert.Equal(3.19f, X("lidd"), 3);
+		Assert.True(Scene.Get<tk2dButton>("magnifier_btn").enabled);
+		Scene.Tap("magnifier_btn");
+		Assert.True(Live("lidcollider"));
+		Player.Wait(1f);
+		Scene.Drop("magnifier11", "lidcollider");
+		Assert.Null(Scene.Find("flash1"));
+		Player.Wait(1f);
+		Assert.NotNull(Scene.Find("flash1"));
+		Assert.False(On("magnifier11"));
+		Scene.Drop("bcollide", "blue_right");
+		Scene.Drop("gcollide", "green_right");
+		Player.Wait(1f);
+		Assert.NotNull(Scene.Find("flash_base1"));
+		Scene.Drop("rcollide", "red_right");
+		Player.Wait(2f);
+		Assert.Null(Scene.Find("flash_base1"));
+		Assert.True(On("bluel") && On("greenl") && On("redl"));
+		Assert.False(On("red_right (1)"));
+		Player.Wait(1f);
+		Assert.Equal(0f, X("lidd"), 3);
+		Scene.Drop("screwl", "screw_holel");
+		Assert.Equal(1, game.ctr1);
+		Player.Wait(1f);
+		Assert.Equal(0f, X("screw_driver4"));
+		Scene.Drop("screwl1", "screw_holel1");
+		Player.Wait(2f);
+		Assert.Equal(-2.61f, X("screw_driver4"), 3);
+		Assert.Equal(-1.18f, X("screwl"), 3);
+		Unscrew("screw_driver4");
+		Assert.Equal(1, game.ctr2);
+		Assert.Equal(4.16f, X("next"), 3);
+		Assert.Equal(4.16f, X("replay"), 3);
+		Assert.Equal(4.16f, X("rateus"), 3);
+		Assert.Equal(new[] { "ShowChartboost" }, TsAdsManager.Calls);
+		Assert.True(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
+		Assert.Empty(Player.Errors);
+	}
+
+	[Fact]
+	public void TheWiresCompleteOnceWhicheverIsLastEvenWhenTheyEndTogether()
+	{
+		Scene.Open(5);
+		ToTheWires();
+		Scene.Drop("rcollide", "red_right");
+		Scene.Drop("bcollide", "blue_right");
+		Scene.Drop("gcollide", "green_right");
+		Player.Wait(2f);
+		Assert.Equal(3, game.count);
+		Assert.Null(Scene.Find("flash_base1"));
+		Assert.True(Live("screwl") && Live("screwl1"));
+		Scene.Drop("screwl", "screw_holel");
+		Scene.Drop("screwl1", "screw_holel1");
+		Player.Wait(1f);
+		Assert.Equal(-2.61f, X("screw_driver4"), 3);
+	}
+
+	[Fact]
+	public void TheEndButtonsLeaveForTheMenuWithoutTheOldMusicForTheChoiceOrTheStore()
+	{
+		Scene.Open(0);
+		Scene.Tap("play");
+		GameObject music = Scene.Find("bgsound");
+		Player.Load(5);
+		Assert.Same(music, Scene.Find("bgsound"));
+		Scene.Tap("rateus");
+		Assert.Equal(new[] { "RateUs" }, TsAdsManager.Calls);
+		Scene.Tap("next");
+		Assert.Equal(0, Player.Level);
+		Assert.Null(music.GetComponent<AudioSource>());
+		Assert.NotSame(music, Scene.Find("bgsound"));
+		Player.Load(5);
+		Scene.Tap("replay");
+		Assert.Equal(1, Player.Level);
+	}
+}
