@@ -6,17 +6,13 @@ public class DeviceTests
 {
 	static GameManager game { get { return GameManager.Instance; } }
 
-	static bool On(string name) { return Scene.Get<SpriteRenderer>(name).enabled; }
-
-	static bool Live(string name) { return Scene.Get<BoxCollider>(name).enabled; }
-
 	static void Rub(string dirt, int times)
 	{
 		for (int i = 0; i < times; i++) Player.Touch(Scene.Find("collider"), Scene.Find(dirt));
 	}
 
 	// The level's stages in the order the game hands them on; each job's test runs those before it.
-	static void Brush()
+	internal static void Brush()
 	{
 		Scene.Tap("brush_btn");
 		Player.Press(Scene.Find("brush"));
@@ -26,7 +22,7 @@ public class DeviceTests
 		Player.Wait(2f);
 	}
 
-	static void CoverScrewsOut()
+	internal static void CoverScrewsOut()
 	{
 		Scene.Tap("screw_btn");
 		Player.Wait(1f);
@@ -36,7 +32,7 @@ public class DeviceTests
 		Player.Wait(6f);
 	}
 
-	static void LensAside()
+	internal static void LensAside()
 	{
 		Player.Press(Scene.Find("lense"));
 		Player.Move(new Vector3(-1f, 0f, 0f));
@@ -44,7 +40,7 @@ public class DeviceTests
 		Player.Wait(1f);
 	}
 
-	static void Magnifier()
+	internal static void Magnifier()
 	{
 		Scene.Tap("magnifier_btn");
 		Player.Wait(1f);
@@ -52,7 +48,7 @@ public class DeviceTests
 		Player.Wait(1f);
 	}
 
-	static void InnerScrewsOut()
+	internal static void InnerScrewsOut()
 	{
 		Scene.Tap("screw_drvr_btn");
 		Player.Wait(1f);
@@ -63,7 +59,7 @@ public class DeviceTests
 		}
 	}
 
-	static void Chip()
+	internal static void Chip()
 	{
 		Scene.Drop("circuit_mag", "chip");
 		Scene.Tap("glue_btn");
@@ -73,7 +69,7 @@ public class DeviceTests
 		Scene.Drop("circuitchip", "circuitchipcollide");
 	}
 
-	static void InnerScrewsBack()
+	internal static void InnerScrewsBack()
 	{
 		for (int i = 3; i <= 6; i++) Scene.Drop("screw" + i, "screw_hole" + (i - 1));
 		Player.Wait(2f);
@@ -87,7 +83,7 @@ public class DeviceTests
 		Player.Wait(2f);
 	}
 
-	static void CoverScrewsBack()
+	internal static void CoverScrewsBack()
 	{
 		Player.Press(Scene.Find("lense"));
 		Player.Move(new Vector3(1f, 0f, 0f));
@@ -104,7 +100,7 @@ public class DeviceTests
 		Player.Wait(5f);
 	}
 
-	static void ToTheChip()
+	internal static void ToTheChip()
 	{
 		Brush();
 		CoverScrewsOut();
@@ -120,13 +116,13 @@ public class DeviceTests
 		Player.Wait(1f);
 		Assert.Equal(-4.18f, Scene.Find("brush_btn").transform.position.x, 3);
 		Scene.Tap("brush_btn");
-		Assert.True(On("hand5"));
+		Assert.True(Scene.On("hand5"));
 		Assert.False(Scene.Get<tk2dButton>("brush_btn").enabled);
 		Player.Wait(1f);
 		Assert.Equal(-3.6f, Scene.Find("brush").transform.position.x, 3);
 		Player.Press(Scene.Find("brush"));
 		Rub("dirt", 1);
-		Assert.False(On("hand5"));
+		Assert.False(Scene.On("hand5"));
 		Assert.Equal(0.9f, Scene.Get<SpriteRenderer>("dirt").color.a, 3);
 		Assert.True(Scene.Get<AudioSource>("rubsound").isPlaying);
 		Rub("dirt", 9);
@@ -136,7 +132,7 @@ public class DeviceTests
 		Assert.Null(Scene.Get<Drag>("brush"));
 		Assert.True(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
 		Assert.True(Scene.Get<AudioSource>("TaskSound").isPlaying);
-		Assert.False(Live("collider") || Live("dirt") || Live("dirt1"));
+		Assert.False(Scene.Live("collider") || Scene.Live("dirt") || Scene.Live("dirt1"));
 		Player.Wait(2f);
 		Assert.Equal(8.35f, Scene.Find("brush").transform.position.x, 3);
 		Assert.Equal(-4.18f, Scene.Find("screw_btn").transform.position.x, 3);
@@ -149,7 +145,7 @@ public class DeviceTests
 		Scene.Tap("brush_btn");
 		Rub("dirt", 12);
 		Player.Wait(1f);
-		Assert.True(Live("collider"));
+		Assert.True(Scene.Live("collider"));
 		Assert.False(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
 		Assert.Equal(-7f, Scene.Find("screw_btn").transform.position.x);
 		Rub("dirt1", 10);
@@ -172,19 +168,19 @@ public class DeviceTests
 		Assert.True(Scene.Drop("screw_driver", "screw1"));
 		Assert.Equal(1, game.ctr);
 		Assert.Null(Scene.Get<Drag>("screw_driver"));
-		Assert.False(Live("screw1"));
+		Assert.False(Scene.Live("screw1"));
 		Player.Wait(3f);
-		Assert.False(Live("screw2"));
+		Assert.False(Scene.Live("screw2"));
 		Player.Wait(2f);
 		Assert.NotNull(Scene.Get<Drag>("screw_driver"));
-		Assert.True(Live("screw2"));
+		Assert.True(Scene.Live("screw2"));
 		Assert.Equal(-4.37f, Scene.Find("screw1").transform.localPosition.x, 3);
 		Scene.Drop("screw_driver", "screw2");
 		Player.Wait(6f);
-		Assert.False(Live("screw_driver"));
+		Assert.False(Scene.Live("screw_driver"));
 		Assert.Equal(8.5f, Scene.Find("screw_driver").transform.position.x, 3);
-		Assert.True(Live("lense"));
-		Assert.True(On("hand1"));
+		Assert.True(Scene.Live("lense"));
+		Assert.True(Scene.On("hand1"));
 		Assert.Equal(0, game.lensectr1);
 		Assert.True(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
 	}
@@ -197,11 +193,11 @@ public class DeviceTests
 		CoverScrewsOut();
 		LensAside();
 		Assert.Null(Scene.Get<Drag>("lense"));
-		Assert.False(Live("lense"));
+		Assert.False(Scene.Live("lense"));
 		Assert.Equal(-1.87f, Scene.Find("lense").transform.position.x, 3);
 		Assert.Equal(4.08f, Scene.Find("magnifier_btn").transform.position.x, 3);
 		Scene.Tap("magnifier_btn");
-		Assert.True(Live("magcollider"));
+		Assert.True(Scene.Live("magcollider"));
 		Player.Wait(1f);
 		Assert.True(Scene.Drop("magnifier", "magcollider"));
 		Assert.True(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
@@ -218,7 +214,7 @@ public class DeviceTests
 		Scene.Open(3);
 		ToTheChip();
 		Assert.Equal(3, game.ctr1);
-		Assert.True(Live("circuit_mag"));
+		Assert.True(Scene.Live("circuit_mag"));
 		Chip();
 		for (int i = 3; i <= 6; i++) Assert.NotNull(Scene.Get<Drag>("screw" + i));
 		Scene.Drop("screw3", "screw_hole2");
@@ -243,7 +239,7 @@ public class DeviceTests
 		Assert.Null(Scene.Find("magbg"));
 		Assert.NotNull(Scene.Get<Drag>("lense"));
 		Assert.Equal(1, game.lensectr1);
-		Assert.True(On("hand4"));
+		Assert.True(Scene.On("hand4"));
 	}
 
 	[Fact]
@@ -258,7 +254,7 @@ public class DeviceTests
 		Player.Release();
 		Player.Wait(1f);
 		Assert.Equal(0.77f, Scene.Find("lense").transform.position.x, 3);
-		Assert.True(Live("screw_hole") && Live("screw_hole1"));
+		Assert.True(Scene.Live("screw_hole") && Scene.Live("screw_hole1"));
 		Scene.Drop("screw1", "screw_hole");
 		Assert.Equal(1, game.screwcount);
 		Assert.Equal(-7f, Scene.Find("screw_btn1").transform.position.x);
@@ -286,17 +282,17 @@ public class DeviceTests
 		Scene.Tap("glue_btn");
 		Assert.False(Scene.Get<Animator>("glue").enabled);
 		Assert.True(Scene.Drop("circuit_mag", "chip"));
-		Assert.False(On("circuit_crack") || On("screw_hole2"));
+		Assert.False(Scene.On("circuit_crack") || Scene.On("screw_hole2"));
 		Assert.True(Scene.Get<tk2dButton>("glue_btn").enabled);
 		Scene.Tap("glue_btn");
 		Assert.True(Scene.Get<Animator>("glue").enabled);
 		Scene.Find("Cleaningslim").SendMessage("gluecomplt");
-		Assert.True(On("glue_line"));
+		Assert.True(Scene.On("glue_line"));
 		Scene.Tap("circuit_btn");
 		Player.Wait(1f);
 		Assert.Equal(4.17f, Scene.Find("circuitchip").transform.localPosition.x, 3);
 		Assert.True(Scene.Drop("circuitchip", "circuitchipcollide"));
-		Assert.True(On("screw_hole2") && Live("screw_hole5"));
+		Assert.True(Scene.On("screw_hole2") && Scene.Live("screw_hole5"));
 		InnerScrewsBack();
 		CoverScrewsBack();
 		Scene.Tap("magnifier_btn1");
@@ -320,7 +316,7 @@ public class DeviceTests
 		Assert.Equal(7f, Scene.Find("next").transform.position.x);
 		Player.Press(Scene.Find("broken_dailer1"));
 		Assert.Same(Scene.Get<SpriteRenderer>("new_dailer").sprite, Scene.Get<SpriteRenderer>("broken_dailer").sprite);
-		Assert.False(On("layer1"));
+		Assert.False(Scene.On("layer1"));
 		Player.Release();
 		Player.Wait(2f);
 		Assert.Null(Scene.Find("magnifier1"));

@@ -6,13 +6,7 @@ public class FlashTests
 {
 	static GameManager game { get { return GameManager.Instance; } }
 
-	static bool On(string name) { return Scene.Get<SpriteRenderer>(name).enabled; }
-
-	static bool Live(string name) { return Scene.Get<BoxCollider>(name).enabled; }
-
-	static float X(string name) { return Scene.Find(name).transform.position.x; }
-
-	static void Unscrew(string driver)
+	internal static void Unscrew(string driver)
 	{
 		Scene.Drop(driver, "screwl");
 		Player.Wait(5f);
@@ -20,7 +14,7 @@ public class FlashTests
 		Player.Wait(5f);
 	}
 
-	static void ToTheWires()
+	internal static void ToTheWires()
 	{
 		Scene.Tap("screw_drvr_btn");
 		Player.Wait(1f);
@@ -42,29 +36,29 @@ public class FlashTests
 		Scene.Tap("screw_drvr_btn");
 		Assert.False(Scene.Get<tk2dButton>("screw_drvr_btn").enabled);
 		Player.Wait(1f);
-		Assert.Equal(-2.61f, X("screw_driver3"), 3);
-		Assert.Equal(-5.96f, X("screw_drvr_btn"), 3);
+		Assert.Equal(-2.61f, Scene.At("screw_driver3").x, 3);
+		Assert.Equal(-5.96f, Scene.At("screw_drvr_btn").x, 3);
 		Scene.Drop("screw_driver3", "screwl");
-		Assert.False(Live("lidd"));
+		Assert.False(Scene.Live("lidd"));
 		Player.Wait(5f);
-		Assert.Equal(3.75f, X("screwl"), 3);
-		Assert.False(Live("lidd"));
+		Assert.Equal(3.75f, Scene.At("screwl").x, 3);
+		Assert.False(Scene.Live("lidd"));
 		Scene.Drop("screw_driver3", "screwl1");
 		Player.Wait(5f);
-		Assert.True(Live("lidd") && Live("lidcollider"));
+		Assert.True(Scene.Live("lidd") && Scene.Live("lidcollider"));
 		Assert.False(Scene.Get<tk2dButton>("magnifier_btn").enabled);
 		Scene.Drop("lidd", "lidcollider");
 		Player.Wait(1f);
-		Assert.Equal(3.19f, X("lidd"), 3);
+		Assert.Equal(3.19f, Scene.At("lidd").x, 3);
 		Assert.True(Scene.Get<tk2dButton>("magnifier_btn").enabled);
 		Scene.Tap("magnifier_btn");
-		Assert.True(Live("lidcollider"));
+		Assert.True(Scene.Live("lidcollider"));
 		Player.Wait(1f);
 		Scene.Drop("magnifier11", "lidcollider");
 		Assert.Null(Scene.Find("flash1"));
 		Player.Wait(1f);
 		Assert.NotNull(Scene.Find("flash1"));
-		Assert.False(On("magnifier11"));
+		Assert.False(Scene.On("magnifier11"));
 		Scene.Drop("bcollide", "blue_right");
 		Scene.Drop("gcollide", "green_right");
 		Player.Wait(1f);
@@ -72,23 +66,23 @@ public class FlashTests
 		Scene.Drop("rcollide", "red_right");
 		Player.Wait(2f);
 		Assert.Null(Scene.Find("flash_base1"));
-		Assert.True(On("bluel") && On("greenl") && On("redl"));
-		Assert.False(On("red_right (1)"));
+		Assert.True(Scene.On("bluel") && Scene.On("greenl") && Scene.On("redl"));
+		Assert.False(Scene.On("red_right (1)"));
 		Player.Wait(1f);
-		Assert.Equal(0f, X("lidd"), 3);
+		Assert.Equal(0f, Scene.At("lidd").x, 3);
 		Scene.Drop("screwl", "screw_holel");
 		Assert.Equal(1, game.ctr1);
 		Player.Wait(1f);
-		Assert.Equal(0f, X("screw_driver4"));
+		Assert.Equal(0f, Scene.At("screw_driver4").x);
 		Scene.Drop("screwl1", "screw_holel1");
 		Player.Wait(2f);
-		Assert.Equal(-2.61f, X("screw_driver4"), 3);
-		Assert.Equal(-1.18f, X("screwl"), 3);
+		Assert.Equal(-2.61f, Scene.At("screw_driver4").x, 3);
+		Assert.Equal(-1.18f, Scene.At("screwl").x, 3);
 		Unscrew("screw_driver4");
 		Assert.Equal(1, game.ctr2);
-		Assert.Equal(4.16f, X("next"), 3);
-		Assert.Equal(4.16f, X("replay"), 3);
-		Assert.Equal(4.16f, X("rateus"), 3);
+		Assert.Equal(4.16f, Scene.At("next").x, 3);
+		Assert.Equal(4.16f, Scene.At("replay").x, 3);
+		Assert.Equal(4.16f, Scene.At("rateus").x, 3);
 		Assert.Equal(new[] { "ShowChartboost" }, TsAdsManager.Calls);
 		Assert.True(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
 		Assert.Empty(Player.Errors);
@@ -105,11 +99,11 @@ public class FlashTests
 		Player.Wait(2f);
 		Assert.Equal(3, game.count);
 		Assert.Null(Scene.Find("flash_base1"));
-		Assert.True(Live("screwl") && Live("screwl1"));
+		Assert.True(Scene.Live("screwl") && Scene.Live("screwl1"));
 		Scene.Drop("screwl", "screw_holel");
 		Scene.Drop("screwl1", "screw_holel1");
 		Player.Wait(1f);
-		Assert.Equal(-2.61f, X("screw_driver4"), 3);
+		Assert.Equal(-2.61f, Scene.At("screw_driver4").x, 3);
 	}
 
 	[Fact]

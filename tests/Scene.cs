@@ -8,11 +8,15 @@ using Xunit;
 /// The tests' host. Levels (the start's) builds the menu, the device choice, the loading screen and
 /// the start of each device level; this adds the rest of what the device, battery and flash levels
 /// hold, as their scenes would: placeholders, the scripts attached, buttons wired, inspector fields.
+/// The second device's levels (6, 7) carry ColliderScript1 where the first device's carry
+/// ColliderScript, and Drag1 on the lens.
 /// </summary>
 public static class Scene
 {
-	public static void Open(int level)
+	/// <summary>Opens a level; with second, the flash level carries the second device's ColliderScript1.</summary>
+	public static void Open(int level, bool second = false)
 	{
+		secondFlash = second;
 		Player.Reset();
 		TsAdsManager.Calls.Clear();
 		GameManager.Instance.SelectionJ = 0;
@@ -24,6 +28,12 @@ public static class Scene
 	public static GameObject Find(string name) { return GameObject.Find(name); }
 
 	public static T Get<T>(string name) where T : class { return GameObject.Find(name).GetComponent<T>(); }
+
+	public static bool On(string name) { return Get<SpriteRenderer>(name).enabled; }
+
+	public static bool Live(string name) { return Get<BoxCollider>(name).enabled; }
+
+	public static Vector3 At(string name) { return GameObject.Find(name).transform.position; }
 
 	public static void Tap(string name) { Player.Tap(GameObject.Find(name)); }
 
@@ -43,7 +53,7 @@ public static class Scene
 		Levels.Build(level);
 		if (level == 3 || level == 6) Device(level == 6);
 		if (level == 4 || level == 7) Battery(level == 7);
-		if (level == 5) Flash();
+		if (level == 5) Flash(secondFlash);
 	}
 
 	static GameObject panel(string name)
@@ -75,6 +85,7 @@ public static class Scene
 	}
 
 	static GameObject magbg, magbg1, lensebg, flash1;
+	static bool secondFlash;
 
 	static void Items(bool sprite, bool collider, params string[] names)
 	{
@@ -142,22 +153,22 @@ public static class Scene
 		Items(true, true, "collider", "screen_crack", "rubsound", "slide", "spraysound", "TaskP1", "TaskP12", "TaskSound");
 		Items(true, false, "lenscollide");
 		Find("picanim").GetComponent<Animator>().enabled = false;
-		Tool("lid", false);
+		Tool("lid", second);
 		for (int i = 1; i <= 6; i++)
 		{
-			Tool("oldbattery" + i, false, true, false).tag = "oldbattery";
-			Tool("newbattery" + i, false).tag = "newbattery";
+			Tool("oldbattery" + i, second, true, false).tag = "oldbattery";
+			Tool("newbattery" + i, second).tag = "newbattery";
 		}
-		Tool("lense1", false, true, false);
-		Tool("lense2", false);
-		Tool("spray", false);
-		Tool("spraycollide", false, false);
-		Tool("clothcleaning", false);
+		Tool("lense1", second, true, false);
+		Tool("lense2", second);
+		Tool("spray", second);
+		Tool("spraycollide", second, false);
+		Tool("clothcleaning", second);
 		foreach (string dirt in new[] { "dirt1", "dirt2" }) Levels.Item(dirt, 0f, 0f, false, false).tag = "dirt";
 		for (int i = 0; i <= 4; i++) Levels.Item("mist (" + i + ")", 0f, 0f, false, false).tag = "mist";
 	}
 
-	static void Flash()
+	static void Flash(bool second)
 	{
 		GameObject level = new GameObject("Flashscene");
 		level.AddComponent<Flashscene>();
@@ -171,12 +182,12 @@ public static class Scene
 		Items(true, true, "blue_right", "green_right", "red_right", "flash_base1", "screwsound", "slide", "TaskP1", "TaskP12", "TaskSound",
 			"blue_right (1)", "blue_left (1)", "red_left (1)", "red_right (1)", "green_left (1)", "green_right (1)");
 		Items(true, false, "lidcollider", "screw_holel", "screw_holel1");
-		Tool("screw_driver3", false);
-		Tool("screw_driver4", false);
-		Tool("lidd", false, true, false);
-		Tool("magnifier11", false);
-		foreach (string wire in new[] { "bcollide", "gcollide", "rcollide" }) Tool(wire, false);
-		Tool("screwl", false, false).GetComponent<BoxCollider>().isTrigger = false;
-		Tool("screwl1", false, false, false).GetComponent<BoxCollider>().isTrigger = false;
+		Tool("screw_driver3", second);
+		Tool("screw_driver4", second);
+		Tool("lidd", second, true, false);
+		Tool("magnifier11", second);
+		foreach (string wire in new[] { "bcollide", "gcollide", "rcollide" }) Tool(wire, second);
+		Tool("screwl", second, false).GetComponent<BoxCollider>().isTrigger = false;
+		Tool("screwl1", second, false, false).GetComponent<BoxCollider>().isTrigger = false;
 	}
 }
