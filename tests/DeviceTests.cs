@@ -194,7 +194,7 @@ public class DeviceTests
 		LensAside();
 		Assert.Null(Scene.Get<Drag>("lense"));
 		Assert.False(Scene.Live("lense"));
-		Assert.Equal(-1.87f, Scene.Find("lense").transform.position.x, 3);
+		Assert.Equal(-1.87f, Scene.At("lense").x, 3);
 		Assert.Equal(4.08f, Scene.Find("magnifier_btn").transform.position.x, 3);
 		Scene.Tap("magnifier_btn");
 		Assert.True(Scene.Live("magcollider"));
@@ -253,7 +253,9 @@ public class DeviceTests
 		Player.Move(new Vector3(1f, 0f, 0f));
 		Player.Release();
 		Player.Wait(1f);
-		Assert.Equal(0.77f, Scene.Find("lense").transform.position.x, 3);
+		Assert.Equal(0.77f, Scene.At("lense").x, 3);
+		Assert.Null(Scene.Get<Drag>("lense"));
+		Assert.False(Scene.Live("lense"));
 		Assert.True(Scene.Live("screw_hole") && Scene.Live("screw_hole1"));
 		Scene.Drop("screw1", "screw_hole");
 		Assert.Equal(1, game.screwcount);
