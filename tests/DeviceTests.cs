@@ -114,12 +114,12 @@ public class DeviceTests
 	{
 		Scene.Open(3);
 		Player.Wait(1f);
-		Assert.Equal(-4.18f, Scene.Find("brush_btn").transform.position.x, 3);
+		Assert.Equal(-4.18f, Scene.At("brush_btn").x, 3);
 		Scene.Tap("brush_btn");
 		Assert.True(Scene.On("hand5"));
 		Assert.False(Scene.Get<tk2dButton>("brush_btn").enabled);
 		Player.Wait(1f);
-		Assert.Equal(-3.6f, Scene.Find("brush").transform.position.x, 3);
+		Assert.Equal(-3.6f, Scene.At("brush").x, 3);
 		Player.Press(Scene.Find("brush"));
 		Rub("dirt", 1);
 		Assert.False(Scene.On("hand5"));
@@ -134,8 +134,8 @@ public class DeviceTests
 		Assert.True(Scene.Get<AudioSource>("TaskSound").isPlaying);
 		Assert.False(Scene.Live("collider") || Scene.Live("dirt") || Scene.Live("dirt1"));
 		Player.Wait(2f);
-		Assert.Equal(8.35f, Scene.Find("brush").transform.position.x, 3);
-		Assert.Equal(-4.18f, Scene.Find("screw_btn").transform.position.x, 3);
+		Assert.Equal(8.35f, Scene.At("brush").x, 3);
+		Assert.Equal(-4.18f, Scene.At("screw_btn").x, 3);
 	}
 
 	[Fact]
@@ -147,7 +147,7 @@ public class DeviceTests
 		Player.Wait(1f);
 		Assert.True(Scene.Live("collider"));
 		Assert.False(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
-		Assert.Equal(-7f, Scene.Find("screw_btn").transform.position.x);
+		Assert.Equal(-7f, Scene.At("screw_btn").x);
 		Rub("dirt1", 10);
 		Scene.Get<ParticleSystem>("TaskP1").Stop();
 		Scene.Get<AudioSource>("rubsound").Play();
@@ -178,7 +178,7 @@ public class DeviceTests
 		Scene.Drop("screw_driver", "screw2");
 		Player.Wait(6f);
 		Assert.False(Scene.Live("screw_driver"));
-		Assert.Equal(8.5f, Scene.Find("screw_driver").transform.position.x, 3);
+		Assert.Equal(8.5f, Scene.At("screw_driver").x, 3);
 		Assert.True(Scene.Live("lense"));
 		Assert.True(Scene.On("hand1"));
 		Assert.Equal(0, game.lensectr1);
@@ -195,7 +195,7 @@ public class DeviceTests
 		Assert.Null(Scene.Get<Drag>("lense"));
 		Assert.False(Scene.Live("lense"));
 		Assert.Equal(-1.87f, Scene.At("lense").x, 3);
-		Assert.Equal(4.08f, Scene.Find("magnifier_btn").transform.position.x, 3);
+		Assert.Equal(4.08f, Scene.At("magnifier_btn").x, 3);
 		Scene.Tap("magnifier_btn");
 		Assert.True(Scene.Live("magcollider"));
 		Player.Wait(1f);
@@ -222,10 +222,10 @@ public class DeviceTests
 		Scene.Drop("screw5", "screw_hole4");
 		Player.Wait(2f);
 		Assert.Equal(3, game.count);
-		Assert.Equal(-7f, Scene.Find("screw_drvr_btn1").transform.position.x);
+		Assert.Equal(-7f, Scene.At("screw_drvr_btn1").x);
 		Scene.Drop("screw6", "screw_hole5");
 		Player.Wait(2f);
-		Assert.Equal(-4.14f, Scene.Find("screw_drvr_btn1").transform.position.x, 3);
+		Assert.Equal(-4.14f, Scene.At("screw_drvr_btn1").x, 3);
 		Scene.Tap("screw_drvr_btn1");
 		Player.Wait(1f);
 		for (int i = 3; i <= 6; i++)
@@ -259,11 +259,11 @@ public class DeviceTests
 		Assert.True(Scene.Live("screw_hole") && Scene.Live("screw_hole1"));
 		Scene.Drop("screw1", "screw_hole");
 		Assert.Equal(1, game.screwcount);
-		Assert.Equal(-7f, Scene.Find("screw_btn1").transform.position.x);
+		Assert.Equal(-7f, Scene.At("screw_btn1").x);
 		Scene.Get<ParticleSystem>("TaskP1").Stop();
 		Scene.Drop("screw2", "screw_hole1");
 		Player.Wait(1f);
-		Assert.Equal(-4.16f, Scene.Find("screw_btn1").transform.position.x, 3);
+		Assert.Equal(-4.16f, Scene.At("screw_btn1").x, 3);
 		Assert.True(Scene.Get<ParticleSystem>("TaskP1").isPlaying);
 		Scene.Tap("screw_btn1");
 		Player.Wait(1f);
@@ -273,7 +273,7 @@ public class DeviceTests
 		Scene.Drop("screw_driver2", "screw2");
 		Player.Wait(5f);
 		Assert.Equal(2, game.ctr3);
-		Assert.Equal(4.14f, Scene.Find("magnifier_btn1").transform.position.x, 3);
+		Assert.Equal(4.14f, Scene.At("magnifier_btn1").x, 3);
 	}
 
 	[Fact]
@@ -315,7 +315,7 @@ public class DeviceTests
 		Assert.False(Scene.Get<ParticleSystem>("gluepart").isPlaying);
 		Player.Wait(2f);
 		Assert.NotNull(Scene.Get<Drag>("broken_dailer1"));
-		Assert.Equal(7f, Scene.Find("next").transform.position.x);
+		Assert.Equal(7f, Scene.At("next").x);
 		Player.Press(Scene.Find("broken_dailer1"));
 		Assert.Same(Scene.Get<SpriteRenderer>("new_dailer").sprite, Scene.Get<SpriteRenderer>("broken_dailer").sprite);
 		Assert.False(Scene.On("layer1"));
@@ -323,7 +323,7 @@ public class DeviceTests
 		Player.Wait(2f);
 		Assert.Null(Scene.Find("magnifier1"));
 		Assert.Null(Scene.Find("cammagnifier"));
-		Assert.Equal(4.16f, Scene.Find("next").transform.position.x, 3);
+		Assert.Equal(4.16f, Scene.At("next").x, 3);
 		Scene.Tap("next");
 		Assert.Equal(4, Player.Level);
 		Assert.Equal(new[] { "ShowUnityAd" }, TsAdsManager.Calls);

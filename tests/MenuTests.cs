@@ -39,7 +39,7 @@ public class MenuTests
 		Scene.Open(0);
 		Player.Key(KeyCode.Escape);
 		Player.Wait(0.3f);
-		Assert.Equal(0f, Scene.Find("ExitDialog").transform.position.x);
+		Assert.Equal(0f, Scene.At("ExitDialog").x);
 		Assert.True(GameManager.Instance.b_ExitDialogEnable);
 		Scene.Tap("play");
 		Scene.Tap("rate_us");
@@ -48,7 +48,7 @@ public class MenuTests
 		Assert.Empty(TsAdsManager.Calls);
 		Scene.Tap("no");
 		Player.Wait(0.3f);
-		Assert.Equal(10f, Scene.Find("ExitDialog").transform.position.x);
+		Assert.Equal(10f, Scene.At("ExitDialog").x);
 		Assert.False(GameManager.Instance.b_ExitDialogEnable);
 		Scene.Tap("play");
 		Assert.Equal(1, Player.Level);
@@ -61,7 +61,7 @@ public class MenuTests
 		Player.Key(KeyCode.Escape);
 		Scene.Tap("rate");
 		Player.Wait(0.3f);
-		Assert.Equal(10f, Scene.Find("ExitDialog").transform.position.x);
+		Assert.Equal(10f, Scene.At("ExitDialog").x);
 		Assert.False(GameManager.Instance.b_ExitDialogEnable);
 		Assert.True(Scene.Get<tk2dButton>("more").enabled);
 		Assert.False(Player.QuitRequested);
