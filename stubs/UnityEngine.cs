@@ -50,7 +50,7 @@ namespace UnityEngine
 		/// <summary>An active object of that name, else null: an inactive one is not found.</summary>
 		public static GameObject Find(string name)
 		{
-			return Player.objects.FirstOrDefault(o => o.active && !o.destroyed && o.name == name);
+			return Player.objects.FirstOrDefault(o => o.active && o.name == name);
 		}
 
 		public T AddComponent<T>() where T : Component
@@ -139,8 +139,8 @@ namespace UnityEngine
 		{
 			get
 			{
-				GameObject camera = Player.objects.FirstOrDefault(o => o.active && !o.destroyed && o.tag == "MainCamera" && o.GetComponent<Camera>() != null);
-				return camera == null ? null : camera.GetComponent<Camera>();
+				return Player.objects.Where(o => o.active && o.tag == "MainCamera")
+					.Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 			}
 		}
 
