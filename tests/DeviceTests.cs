@@ -32,7 +32,8 @@ public class DeviceTests
 		Player.Wait(6f);
 	}
 
-	internal static void LensAside()
+	/// <summary>Drags the lens: lensectr1 decides where it goes.</summary>
+	internal static void DragLens()
 	{
 		Player.Press(Scene.Find("lense"));
 		Player.Move(new Vector3(-1f, 0f, 0f));
@@ -85,10 +86,7 @@ public class DeviceTests
 
 	internal static void CoverScrewsBack()
 	{
-		Player.Press(Scene.Find("lense"));
-		Player.Move(new Vector3(1f, 0f, 0f));
-		Player.Release();
-		Player.Wait(1f);
+		DragLens();
 		Scene.Drop("screw1", "screw_hole");
 		Scene.Drop("screw2", "screw_hole1");
 		Player.Wait(1f);
@@ -104,7 +102,7 @@ public class DeviceTests
 	{
 		Brush();
 		CoverScrewsOut();
-		LensAside();
+		DragLens();
 		Magnifier();
 		InnerScrewsOut();
 	}
@@ -191,7 +189,7 @@ public class DeviceTests
 		Scene.Open(3);
 		Brush();
 		CoverScrewsOut();
-		LensAside();
+		DragLens();
 		Assert.Null(Scene.Get<Drag>("lense"));
 		Assert.False(Scene.Live("lense"));
 		Assert.Equal(-1.87f, Scene.At("lense").x, 3);
@@ -249,10 +247,7 @@ public class DeviceTests
 		ToTheChip();
 		Chip();
 		InnerScrewsBack();
-		Player.Press(Scene.Find("lense"));
-		Player.Move(new Vector3(1f, 0f, 0f));
-		Player.Release();
-		Player.Wait(1f);
+		DragLens();
 		Assert.Equal(0.77f, Scene.At("lense").x, 3);
 		Assert.Null(Scene.Get<Drag>("lense"));
 		Assert.False(Scene.Live("lense"));

@@ -18,11 +18,7 @@ public class SecondDeviceTests
 		Assert.Null(Scene.Find("magbg"));
 		Assert.Equal(1, GameManager.Instance.lensectr1);
 		Assert.NotNull(Scene.Get<Drag1>("lense"));
-		GameObject lens = Scene.Find("lense");
-		Player.Press(lens);
-		Player.Move(new Vector3(1f, 1f, 0f));
-		Player.Release();
-		Player.Wait(1f);
+		DeviceTests.DragLens();
 		Assert.Null(Scene.Get<Drag1>("lense"));
 		Assert.False(Scene.Live("lense"));
 		Assert.Equal(0.77f, Scene.At("lense").x, 3);
@@ -58,7 +54,7 @@ public class SecondDeviceTests
 		DeviceTests.CoverScrewsOut();
 		Assert.False(Rewarded());
 		Assert.True(Scene.Live("lense"));
-		DeviceTests.LensAside();
+		DeviceTests.DragLens();
 		Assert.Equal(0.15f, Scene.At("lense").y, 3);
 		DeviceTests.Magnifier();
 		Assert.False(Rewarded());
