@@ -58,7 +58,7 @@ public class Cleaningslim : MonoBehaviour
 
 		public void onscrewdriverbtn ()
 		{        //code for our screw driver button when we change the screw
-				iTween.ScaleTo (GameObject.Find ("screw_drvr_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "looptype", iTween.EaseType.linear));
+				iTween.ScaleTo (GameObject.Find ("screw_drvr_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("screw_drvr_btn").GetComponent<tk2dButton> ().enabled = false;
 				iTween.MoveTo (GameObject.Find ("screw_driver"), iTween.Hash ("x", -2.51f, "y", 1.14f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 				iTween.MoveTo (GameObject.Find ("screw_drvr_btn"), iTween.Hash ("x", -6.47f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
@@ -72,7 +72,7 @@ public class Cleaningslim : MonoBehaviour
 
 		public void onscrewdriverbtn1 ()
 		{
-				iTween.ScaleTo (GameObject.Find ("screw_drvr_btn1"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "looptype", iTween.EaseType.linear));
+				iTween.ScaleTo (GameObject.Find ("screw_drvr_btn1"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("screw_drvr_btn1").GetComponent<tk2dButton> ().enabled = false;
 				iTween.MoveTo (GameObject.Find ("screw_driver1"), iTween.Hash ("x", -2.51f, "y", 1.14f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 				iTween.MoveTo (GameObject.Find ("screw_drvr_btn1"), iTween.Hash ("x", -6.47f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
@@ -88,7 +88,7 @@ public class Cleaningslim : MonoBehaviour
 
 		public void onmagnifierbtn ()
 		{           //code for magnifier botton when we have to check the dust in something
-				iTween.ScaleTo (GameObject.Find ("magnifier_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "looptype", iTween.EaseType.linear));
+				iTween.ScaleTo (GameObject.Find ("magnifier_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("magnifier_btn").GetComponent<tk2dButton> ().enabled = false;
 				GameObject.Find ("magcollider").GetComponent<BoxCollider> ().enabled = true;
 				iTween.MoveTo (GameObject.Find ("magnifier"), iTween.Hash ("x", -3.2f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -99,7 +99,7 @@ public class Cleaningslim : MonoBehaviour
 
 		public void onmagnifierbtn1 ()
 		{
-				iTween.ScaleTo (GameObject.Find ("magnifier_btn1"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "looptype", iTween.EaseType.linear));
+				iTween.ScaleTo (GameObject.Find ("magnifier_btn1"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("magnifier_btn1").GetComponent<tk2dButton> ().enabled = false;
 				GameObject.Find ("magcollider1").GetComponent<BoxCollider> ().enabled = true;
 				iTween.MoveTo (GameObject.Find ("magnifier1"), iTween.Hash ("y", -2.05f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
@@ -108,7 +108,7 @@ public class Cleaningslim : MonoBehaviour
 
 		public void oncircuitbtn ()
 		{   //code for circuit chip botton
-				iTween.ScaleTo (GameObject.Find ("circuit_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "looptype", iTween.EaseType.linear));
+				iTween.ScaleTo (GameObject.Find ("circuit_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("circuit_btn").GetComponent<tk2dButton> ().enabled = false;
 				iTween.MoveTo (GameObject.Find ("circuitchip"), iTween.Hash ("x", 4.17f, "time", 1f, "easetype", iTween.EaseType.linear, "islocal", true));
 				iTween.MoveTo (GameObject.Find ("circuit_btn"), iTween.Hash ("x", -6.47f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
@@ -117,7 +117,7 @@ public class Cleaningslim : MonoBehaviour
 
 		public void ongluebtn ()
 		{      //code for glue gun when we have to stick circuitchip
-				iTween.ScaleTo (GameObject.Find ("glue_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "looptype", iTween.EaseType.linear));
+				iTween.ScaleTo (GameObject.Find ("glue_btn"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("glue_btn").GetComponent<tk2dButton> ().enabled = false;
 				GameObject.Find ("glue").GetComponent<Animator> ().enabled = true;
 				iTween.MoveTo (GameObject.Find ("glue_btn"), iTween.Hash ("x", -6.47f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
@@ -125,7 +125,7 @@ public class Cleaningslim : MonoBehaviour
 
 		public void ongluebtn1 ()
 		{
-				iTween.ScaleTo (GameObject.Find ("glue_btn1"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "looptype", iTween.EaseType.linear));
+				iTween.ScaleTo (GameObject.Find ("glue_btn1"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 				GameObject.Find ("glue_btn1").GetComponent<tk2dButton> ().enabled = false;
 				iTween.MoveTo (GameObject.Find ("glue_btn1"), iTween.Hash ("x", -6.47f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));
 				iTween.MoveTo (GameObject.Find ("glue1"), iTween.Hash ("x", 3.87f, "time", 1f, "easetype", iTween.EaseType.easeOutElastic));

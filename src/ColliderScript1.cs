@@ -923,6 +923,8 @@ public class ColliderScript1 : MonoBehaviour
 			GameObject.Find ("screw_holel").GetComponent<BoxCollider> ().enabled = false;
 			GameObject.Find ("screw_holel1").GetComponent<BoxCollider> ().enabled = false;
 			gameObject.GetComponent<BoxCollider> ().enabled = false;
+			GameObject.Find ("hand").GetComponent<SpriteRenderer> ().enabled = false;
+			Destroy (gameObject.GetComponent<Drag> ());
 			iTween.MoveTo (GameObject.Find ("screwl"), iTween.Hash ("x", -1.18f, "y", -1.95f, "time", 2f, "easetype", iTween.EaseType.linear, "islocal", true));
 			GameManager.Instance.ctr1 += 1;
 			if (GameManager.Instance.ctr1 == 2) {
@@ -935,6 +937,8 @@ public class ColliderScript1 : MonoBehaviour
 			GameObject.Find ("screw_holel").GetComponent<BoxCollider> ().enabled = false;
 			GameObject.Find ("screw_holel1").GetComponent<BoxCollider> ().enabled = false;
 			gameObject.GetComponent<BoxCollider> ().enabled = false;
+			GameObject.Find ("hand").GetComponent<SpriteRenderer> ().enabled = false;
+			Destroy (gameObject.GetComponent<Drag> ());
 			iTween.MoveTo (GameObject.Find ("screwl1"), iTween.Hash ("x", 1.24f, "y", -1.97f, "time", 2f, "easetype", iTween.EaseType.linear, "islocal", true));
 			GameManager.Instance.ctr1 += 1;
 			if (GameManager.Instance.ctr1 == 2) {

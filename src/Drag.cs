@@ -230,6 +230,7 @@ public class Drag : MonoBehaviour {
 		if (this.gameObject.transform.name == "broken_dailer1")
 		{
 			GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = false;
+			this.gameObject.GetComponent<BoxCollider>().enabled = false;
 			this.gameObject.GetComponent<SpriteRenderer>().sprite = GameObject.Find ("new_dailer").GetComponent<SpriteRenderer>().sprite;
 			GameObject.Find ("broken_dailer").GetComponent<SpriteRenderer>().sprite = GameObject.Find ("new_dailer").GetComponent<SpriteRenderer>().sprite;
 			GameObject.Find ("layer1").GetComponent<SpriteRenderer>().enabled = false;

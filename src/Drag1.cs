@@ -208,6 +208,7 @@ public class Drag1 : MonoBehaviour
 		// at once, and no drag is needed.
 		if (gameObject.transform.name =="broken_dailer1") {
 			GameObject.Find ("hand").GetComponent<SpriteRenderer> ().enabled = false;
+			gameObject.GetComponent<BoxCollider> ().enabled = false;
 			gameObject.GetComponent<SpriteRenderer>().sprite = GameObject.Find ("new_dailer").GetComponent<SpriteRenderer>().sprite;
 			GameObject.Find ("broken_dailer").GetComponent<SpriteRenderer>().sprite = GameObject.Find ("new_dailer").GetComponent<SpriteRenderer>().sprite;
 			GameObject.Find ("layer1").GetComponent<SpriteRenderer>().enabled=false;

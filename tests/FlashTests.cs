@@ -6,10 +6,14 @@ public class FlashTests
 {
 	static GameManager game { get { return GameManager.Instance; } }
 
-	internal static void Unscrew(string driver)
+	/// <summary>With refitting, each fitted screw is first dropped on its hole again, a harmless
+	/// mistake.</summary>
+	internal static void Unscrew(string driver, bool refitting = false)
 	{
+		if (refitting) Scene.Drop("screwl", "screw_holel");
 		Scene.Drop(driver, "screwl");
 		Player.Wait(5f);
+		if (refitting) Scene.Drop("screwl1", "screw_holel1");
 		Scene.Drop(driver, "screwl1");
 		Player.Wait(5f);
 	}
@@ -78,7 +82,8 @@ public class FlashTests
 		Player.Wait(2f);
 		Assert.Equal(-2.61f, Scene.At("screw_driver4").x, 3);
 		Assert.Equal(-1.18f, Scene.At("screwl").x, 3);
-		Unscrew("screw_driver4");
+		Unscrew("screw_driver4", true);
+		Assert.Equal(2, game.ctr1);
 		Assert.Equal(1, game.ctr2);
 		Assert.Equal(4.16f, Scene.At("next").x, 3);
 		Assert.Equal(4.16f, Scene.At("replay").x, 3);

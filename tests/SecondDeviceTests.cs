@@ -95,7 +95,7 @@ public class SecondDeviceTests
 		Scene.Drop("screwl", "screw_holel");
 		Scene.Drop("screwl1", "screw_holel1");
 		Player.Wait(1f);
-		FlashTests.Unscrew("screw_driver4");
+		FlashTests.Unscrew("screw_driver4", true);
 		Assert.Equal(4.16f, Scene.At("next").x, 3);
 		Assert.Equal(7f, Scene.At("replay").x);
 		Assert.Empty(TsAdsManager.Calls);
