@@ -104,7 +104,7 @@ public class ColliderScript1 : MonoBehaviour
 			GameObject.Find ("hand1").GetComponent<Animator> ().enabled = true;
 			GameObject.Find ("lense").GetComponent<BoxCollider> ().enabled = true;
 			// lensectr1 is set to 0 for this lens step and to 1 in the later screw6/screw_driver1
-			// step. The shown code does not read it.
+			// step. Dragging the lens reads it to choose where the lens goes.
 			GameManager.Instance.lensectr1 = 0;
 		
 		}
@@ -801,7 +801,7 @@ public class ColliderScript1 : MonoBehaviour
 
 
 		// magnifier11 reuses lidcollider as its drop target. That collider is disabled by the lidd
-		// step and is not shown re-enabled in this file before this branch.
+		// step and enabled again by Flashscene.onmagnifier.
 		if (other.gameObject.name == "lidcollider" && gameObject.name == "magnifier11") {
 			GameObject.Find ("hand").GetComponent<SpriteRenderer> ().enabled = false;
 
@@ -916,8 +916,8 @@ public class ColliderScript1 : MonoBehaviour
 		}
 		// Dropping either screw on its hole disables both holes, then moves the screw in over 2 s.
 		// ctr1 counts the two drops, and at 2 the screw_driver4 slides in and screwl's collider is
-		// re-enabled to start the tightening pass. Because both holes close on the first drop, the
-		// second screw reaches its hole only if its trigger fires with the holes already disabled.
+		// re-enabled to start the tightening pass. Both holes close on the first drop, and picking
+		// up either screw opens both again (Drag), so the second screw still reaches its hole.
 		// ctr1 must be at 0 when this step starts.
 		if (other.gameObject.name == "screw_holel" && gameObject.name == "screwl") {
 			GameObject.Find ("screw_holel").GetComponent<BoxCollider> ().enabled = false;
