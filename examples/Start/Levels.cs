@@ -42,7 +42,7 @@ public static class Levels
 		return button;
 	}
 
-	static GameObject panel(string name)
+	static GameObject Panel(string name)
 	{
 		GameObject hidden = Item(name);
 		hidden.SetActive(false);
@@ -121,8 +121,8 @@ public static class Levels
 		Item("dirt", -0.5f).tag = "dirt";
 		Item("dirt1", 0.5f).tag = "dirt";
 		foreach (string name in new[] { "rubsound", "slide", "TaskP1", "TaskP12", "TaskSound" }) Item(name);
-		magbg = panel("magbg");
-		magbg1 = panel("magbg1");
+		magbg = Panel("magbg");
+		magbg1 = Panel("magbg1");
 		Button("screw_btn1", level, "onscrewbtn1", -7f);
 		Button("screw_drvr_btn", level, "onscrewdriverbtn", -7f);
 		Button("screw_drvr_btn1", level, "onscrewdriverbtn1", -7f);
@@ -165,7 +165,7 @@ public static class Levels
 		Sprite[] pics = { new Sprite(), new Sprite(), new Sprite(), new Sprite() };
 		if (second) level.AddComponent<Batteryscene1>().pics = pics;
 		else level.AddComponent<Batteryscene>().pics = pics;
-		lensebg = panel("lensebg");
+		lensebg = Panel("lensebg");
 		Button("lense_btn", level, "onlensebtn", 7f);
 		Button("play", level, "onplay");
 		Button("left", level, "picchange", -1f, false);
@@ -198,7 +198,7 @@ public static class Levels
 	{
 		GameObject level = new GameObject("Flashscene");
 		level.AddComponent<Flashscene>();
-		flash1 = panel("flash1");
+		flash1 = Panel("flash1");
 		Button("screw_drvr_btn", level, "onscrew", -7f);
 		Button("magnifier_btn", level, "onmagnifier", -7f, false);
 		Button("next", level, "play", 7f);
