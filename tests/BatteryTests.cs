@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 9 to 11 of the battery levels (4: Batteryscene, 7: Batteryscene1).</summary>
+/// <summary>The battery levels (4: Batteryscene, 7: Batteryscene1).</summary>
 public class BatteryTests
 {
 	static GameManager game { get { return GameManager.Instance; } }

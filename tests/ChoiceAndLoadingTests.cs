@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 3 (device choice, level 1) and 4 (loading, level 2).</summary>
+/// <summary>The device choice (level 1) and the loading screen (level 2).</summary>
 public class ChoiceAndLoadingTests
 {
 	[Theory]

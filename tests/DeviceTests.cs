@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 5 to 8 of the first device's level (3): Cleaningslim, Drag and ColliderScript.</summary>
+/// <summary>The first device's level (3): Cleaningslim, Drag and ColliderScript.</summary>
 public class DeviceTests
 {
 	static GameManager game { get { return GameManager.Instance; } }
@@ -11,7 +11,7 @@ public class DeviceTests
 		for (int i = 0; i < times; i++) Player.Touch(Scene.Find("collider"), Scene.Find(dirt));
 	}
 
-	// The level's stages in the order the game hands them on; each job's test runs those before it.
+	// The level's stages in the order the game hands them on; each test runs those before its own.
 	internal static void Brush()
 	{
 		Scene.Tap("brush_btn");

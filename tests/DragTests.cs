@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 14: dragging with Drag, and the hint rules of its pick-up and release.</summary>
+/// <summary>Dragging with Drag, and the hint rules of its pick-up and release.</summary>
 public class DragTests
 {
 	static void AssertAt(float x, float y, Vector3 position)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 12: the flash repair level (5), Flashscene, Drag and ColliderScript.</summary>
+/// <summary>The flash repair level (5), Flashscene, Drag and ColliderScript.</summary>
 public class FlashTests
 {
 	static GameManager game { get { return GameManager.Instance; } }

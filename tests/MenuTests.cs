@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 (main menu) and 2 (exit dialog), level 0.</summary>
+/// <summary>The main menu and its exit dialog, level 0.</summary>
 public class MenuTests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 13: the second device's ColliderScript1 and Drag1, on levels 6 and 7 and on the flash
+/// <summary>The second device's ColliderScript1 and Drag1, on levels 6 and 7 and on the flash
 /// level, where they differ from ColliderScript and Drag.</summary>
 public class SecondDeviceTests
 {
